@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class BulletTime : MonoBehaviour
+{
+    public bool Enabled = true;
+}
