@@ -56,7 +56,7 @@ public class Gate_Logic : MonoBehaviour
                     LeftScore++;
                     // A win needs at least 11 points and a two-point lead: 11-9 wins, 11-10 does
                     // not, 12-10 does.
-                    if (LeftScore >= 11 && LeftScore >= RightScore + 2)
+                    if (LeftScore >= 11 && LeftScore >= otherGate.RightScore + 2)
                     {
                         LeftWin();
                     }
@@ -67,7 +67,7 @@ public class Gate_Logic : MonoBehaviour
                 {
 
                     RightScore++;
-                    if (RightScore >= 11 && RightScore >= LeftScore + 2)
+                    if (RightScore >= 11 && RightScore >= otherGate.LeftScore + 2)
                     {
                         RightWin();
                     }
